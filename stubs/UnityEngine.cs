@@ -191,7 +191,6 @@ namespace UnityEngine
 
 	public struct Quaternion
 	{
-		public float x, y, z, w;
 	}
 
 	public struct Color

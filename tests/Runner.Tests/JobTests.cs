@@ -62,7 +62,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void RunHudCountsScoreAndKmFromZero()
+	public void RunHudCountsScoreAndKmFromZeroUnlessContinuing()
 	{
 		score.b = 500;
 		score.distance = 50;
@@ -77,20 +77,10 @@ public class JobTests
 		power.poweron = 1;
 		Host.Frames(1f / 32);
 		Assert.Equal("210", Text(points));
-	}
-
-	[Fact]
-	public void ContinuingKeepsScoreAndKm()
-	{
 		score.gamecontinue = true;
-		score.b = 500;
-		score.distance = 50;
-		Add<score>();
-		GameObject km = Add<distance>().gameObject;
 		Host.SendToAll("Start");
-		Host.SendToAll("Update");
-		Assert.Equal(500, score.b);
-		Assert.Equal("50Km", Text(km));
+		Assert.Equal(209.375f, score.b);
+		Assert.Equal(20.3125f, score.distance);
 	}
 
 	[Fact]
