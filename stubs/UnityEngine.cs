@@ -46,6 +46,7 @@ namespace UnityEngine
 			scene.Add(this);
 		}
 
+		private bool activeInScene { get { return activeSelf && Time.time < destroyAt; } }
 		public Renderer renderer { get { return (Renderer)GetComponent(typeof(Renderer)); } }
 		public Collider collider { get { return (Collider)GetComponent(typeof(Collider)); } }
 
@@ -70,7 +71,7 @@ namespace UnityEngine
 		// Calls the method on each of the object's scripts, if the object is active and in the scene.
 		public void SendMessage(string methodName, object value = null)
 		{
-			if (!activeSelf || Time.time >= destroyAt)
+			if (!activeInScene)
 				return;
 			foreach (Component component in components.ToArray())
 			{
@@ -82,7 +83,7 @@ namespace UnityEngine
 
 		public static GameObject Find(string name)
 		{
-			return scene.Find(o => o.name == name && o.activeSelf && Time.time < o.destroyAt);
+			return scene.Find(o => o.name == name && o.activeInScene);
 		}
 	}
 
