@@ -39,13 +39,14 @@ public class power : MonoBehaviour
 				this.tim1 += 1 * Time.deltaTime;
 				if (!(this.tim1 <= 3))
 				{
-					this.renderer.material.color = new Color(1, 1, 1, 1 - this.tim1);
+					this.renderer.material.color = new Color(1, 1, 1, 1 - (this.tim1 - 3) / 2);
 				}
 				
 				if (!(this.tim1 <= 5))
 				{
 					this.collider.enabled = true;
 					this.h.SetActive(false);
+					this.renderer.material.color = new Color(1, 1, 1, 1);
 					power.poweron = 0;
 					this.tim1 = 0;
 				}
@@ -57,12 +58,13 @@ public class power : MonoBehaviour
 				this.tim2 += 1 * Time.deltaTime;
 				if (!(this.tim2 <= 3))
 				{
-					this.renderer.material.color = new Color(1, 1, 1, 1 - this.tim2);
+					this.renderer.material.color = new Color(1, 1, 1, 1 - (this.tim2 - 3) / 2);
 				}
 				
 				if (!(this.tim2 <= 5))
 				{
 					this.power2.SetActive(false);
+					this.renderer.material.color = new Color(1, 1, 1, 1);
 					power.poweron = 0;
 					this.tim2 = 0;
 				}

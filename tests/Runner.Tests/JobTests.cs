@@ -145,15 +145,16 @@ public class JobTests
 		Assert.Equal(6.5f, player.transform.localPosition.y);
 		Assert.Equal(-4.02f, powers.cam.transform.localPosition.z);
 		Host.Frames(2.5f);
-		Assert.True(powers.renderer.material.color.a < 1);
+		Assert.InRange(powers.renderer.material.color.a, 0.5f, 0.9f);
 		Host.Frames(1.6f);
 		Assert.False(powers.h.activeSelf);
 		Assert.True(powers.collider.enabled);
+		Assert.Equal(1, powers.renderer.material.color.a);
 		Assert.Equal(0, power.poweron);
 	}
 
 	[Fact]
-	public void MagnetShowsFor5s()
+	public void MagnetShowsFadesAndEndsAfter5s()
 	{
 		Collider player = new GameObject("player").AddComponent<Collider>();
 		power powers = Powers(player);
@@ -163,8 +164,11 @@ public class JobTests
 		Host.Frames(1);
 		Assert.True(powers.power2.activeSelf);
 		Assert.False(powers.h.activeSelf);
-		Host.Frames(4.1f);
+		Host.Frames(2.5f);
+		Assert.InRange(powers.renderer.material.color.a, 0.5f, 0.9f);
+		Host.Frames(1.6f);
 		Assert.False(powers.power2.activeSelf);
+		Assert.Equal(1, powers.renderer.material.color.a);
 		Assert.Equal(0, power.poweron);
 	}
 
