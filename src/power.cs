@@ -27,8 +27,7 @@ public class power : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var flag = true;
-		if (gameonn.gamerun == flag)
+		if (gameonn.gamerun)
 		{
 			this.player.transform.localPosition = new Vector3(0, this.moveup, 0);
 			this.cam.transform.localPosition = new Vector3(0, this.camup, -4.02f);

@@ -383,9 +383,8 @@ public class lastscore : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag = true;
 		((UnityEngine.TextMesh)(object)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)UnityEngine.PlayerPrefs.GetFloat("lastscore"));
-		if (highscore != null && gameonn.gamerun == flag)
+		if (highscore != null && gameonn.gamerun)
 		{
 			if (UnityEngine.PlayerPrefs.GetFloat("lastscore") < score.b)
 			{
@@ -394,7 +393,7 @@ public class lastscore : UnityEngine.MonoBehaviour
 					this.highscorepopup = true;
 				}
 			}
-			if (this.highscorepopup == flag)
+			if (this.highscorepopup)
 			{
 				highscore.SetActive(true);
 				highscore.transform.localScale = new UnityEngine.Vector3(4f - tim, 4f - tim, (float)1);
@@ -446,8 +445,7 @@ public class resetscore : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (resett == flag)
+		if (resett)
 		{
 			UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("resett ", (object)tim));
 			tim += 1f * UnityEngine.Time.deltaTime;
@@ -506,8 +504,7 @@ public class score : UnityEngine.MonoBehaviour
 	
 	public virtual void Start()
 	{
-		bool flag = true;
-		if (gamecontinue != flag)
+		if (!gamecontinue)
 		{
 			b = 0f;
 			distance = 0f;
@@ -528,8 +525,7 @@ public class scoreee : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (gameonn.d == flag)
+		if (gameonn.d)
 		{
 			score.b += 100f * UnityEngine.Time.deltaTime;
 			score.distance += 10f * UnityEngine.Time.deltaTime;

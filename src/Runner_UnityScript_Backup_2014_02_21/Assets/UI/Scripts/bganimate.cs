@@ -10,7 +10,6 @@ public class bganimate : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag = true;
 		transform.localScale = new UnityEngine.Vector3(this.startpoint, this.startpoint, this.startpoint);
 		if (!gameonn.d)
 		{
@@ -23,7 +22,7 @@ public class bganimate : UnityEngine.MonoBehaviour
 				this.startpoint = 1f;
 			}
 		}
-		if (gameonn.d == flag)
+		if (gameonn.d)
 		{
 			this.startpoint = 0f;
 		}

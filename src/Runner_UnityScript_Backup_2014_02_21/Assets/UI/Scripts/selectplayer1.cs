@@ -13,13 +13,12 @@ public class back : UnityEngine.MonoBehaviour
 	
 	public virtual void OnMouseDown()
 	{
-		bool flag = true;
 		float a = 0.5f;
 		UnityEngine.Color color = renderer.material.color;
 		color.a = a;
 		renderer.material.color = color;
 		UnityEngine.Time.timeScale = 1f;
-		if (playvr.vr == flag)
+		if (playvr.vr)
 		{
 			UnityEngine.Application.LoadLevel("vr");
 		}

@@ -23,8 +23,7 @@ public class pause : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (gameonn.d == flag && gameonn.gamerun == flag && UnityEngine.Input.GetKey(UnityEngine.KeyCode.Escape))
+		if (gameonn.d && gameonn.gamerun && UnityEngine.Input.GetKey(UnityEngine.KeyCode.Escape))
 		{
 			this.pausescreen.SetActive(true);
 			UnityEngine.Time.timeScale = 0f;
@@ -34,8 +33,7 @@ public class pause : UnityEngine.MonoBehaviour
 	
 	public virtual void OnApplicationPause()
 	{
-		bool flag = true;
-		if (gameonn.d == flag && gameonn.gamerun == flag)
+		if (gameonn.d && gameonn.gamerun)
 		{
 			this.pausescreen.SetActive(true);
 			UnityEngine.Time.timeScale = 0f;

@@ -10,8 +10,7 @@ public class quit : UnityEngine.MonoBehaviour
 	
 	public virtual void FixedUpdate()
 	{
-		bool flag = true;
-		if (this.Q == flag)
+		if (this.Q)
 		{
 			UnityEngine.Application.LoadLevel("onlyquit");
 		}

@@ -18,8 +18,7 @@ public class camshake : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (camshake.c == flag)
+		if (camshake.c)
 		{
 			this.animator.SetBool("shakeon", true);
 			this.tim += 1f * UnityEngine.Time.deltaTime;
