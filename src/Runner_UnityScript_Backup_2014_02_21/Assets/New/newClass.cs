@@ -7,7 +7,7 @@ public class Levelno : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		((UnityEngine.TextMesh)(object)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition("LevelUp:", (object)wave.e);
+		((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition("LevelUp:", wave.e);
 	}
 }
 [System.Serializable]
@@ -43,8 +43,8 @@ public class buyjet : UnityEngine.MonoBehaviour
 			@lock.renderer.enabled = false;
 			collider.enabled = false;
 			buybutton.SetActive(false);
-			((UnityEngine.TextMesh)(object)ttext.GetComponent(typeof(UnityEngine.TextMesh))).text = "Purchased";
-			UnityEngine.PlayerPrefs.SetFloat("playernum", (float)1);
+			((UnityEngine.TextMesh)ttext.GetComponent(typeof(UnityEngine.TextMesh))).text = "Purchased";
+			UnityEngine.PlayerPrefs.SetFloat("playernum", 1);
 			UnityEngine.PlayerPrefs.Save();
 		}
 		else
@@ -54,8 +54,8 @@ public class buyjet : UnityEngine.MonoBehaviour
 				@lock.renderer.enabled = false;
 				collider.enabled = false;
 				buybutton.SetActive(false);
-				((UnityEngine.TextMesh)(object)ttext.GetComponent(typeof(UnityEngine.TextMesh))).text = "Purchased";
-				UnityEngine.PlayerPrefs.SetFloat("playernum", (float)2);
+				((UnityEngine.TextMesh)ttext.GetComponent(typeof(UnityEngine.TextMesh))).text = "Purchased";
+				UnityEngine.PlayerPrefs.SetFloat("playernum", 2);
 				UnityEngine.PlayerPrefs.Save();
 			}
 			else
@@ -65,8 +65,8 @@ public class buyjet : UnityEngine.MonoBehaviour
 					@lock.renderer.enabled = false;
 					collider.enabled = false;
 					buybutton.SetActive(false);
-					((UnityEngine.TextMesh)(object)ttext.GetComponent(typeof(UnityEngine.TextMesh))).text = "Purchased";
-					UnityEngine.PlayerPrefs.SetFloat("playernum", (float)3);
+					((UnityEngine.TextMesh)ttext.GetComponent(typeof(UnityEngine.TextMesh))).text = "Purchased";
+					UnityEngine.PlayerPrefs.SetFloat("playernum", 3);
 					UnityEngine.PlayerPrefs.Save();
 				}
 			}
@@ -76,8 +76,8 @@ public class buyjet : UnityEngine.MonoBehaviour
 			@lock.renderer.enabled = false;
 			collider.enabled = false;
 			buybutton.SetActive(false);
-			((UnityEngine.TextMesh)(object)ttext.GetComponent(typeof(UnityEngine.TextMesh))).text = "Free";
-			UnityEngine.PlayerPrefs.SetFloat("playernum", (float)0);
+			((UnityEngine.TextMesh)ttext.GetComponent(typeof(UnityEngine.TextMesh))).text = "Free";
+			UnityEngine.PlayerPrefs.SetFloat("playernum", 0);
 			UnityEngine.PlayerPrefs.Save();
 		}
 		else
@@ -87,7 +87,7 @@ public class buyjet : UnityEngine.MonoBehaviour
 				@lock.renderer.enabled = true;
 				collider.enabled = true;
 				buybutton.SetActive(true);
-				((UnityEngine.TextMesh)(object)ttext.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)this.plain1cost);
+				((UnityEngine.TextMesh)ttext.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, this.plain1cost);
 			}
 			else
 			{
@@ -96,7 +96,7 @@ public class buyjet : UnityEngine.MonoBehaviour
 					@lock.renderer.enabled = true;
 					collider.enabled = true;
 					buybutton.SetActive(true);
-					((UnityEngine.TextMesh)(object)ttext.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)this.plain2cost);
+					((UnityEngine.TextMesh)ttext.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, this.plain2cost);
 				}
 				else
 				{
@@ -105,7 +105,7 @@ public class buyjet : UnityEngine.MonoBehaviour
 						@lock.renderer.enabled = true;
 						collider.enabled = true;
 						buybutton.SetActive(true);
-						((UnityEngine.TextMesh)(object)ttext.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)this.plain3cost);
+						((UnityEngine.TextMesh)ttext.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, this.plain3cost);
 					}
 				}
 			}
@@ -121,9 +121,9 @@ public class buyjet : UnityEngine.MonoBehaviour
 				float num = UnityEngine.PlayerPrefs.GetFloat("coinsA") - this.plain1cost;
 				UnityEngine.PlayerPrefs.SetFloat("coinsA", num);
 				UnityEngine.PlayerPrefs.Save();
-				UnityEngine.PlayerPrefs.SetFloat("plain1", (float)1);
+				UnityEngine.PlayerPrefs.SetFloat("plain1", 1);
 				UnityEngine.PlayerPrefs.Save();
-				UnityEngine.PlayerPrefs.SetFloat("plainum", (float)1);
+				UnityEngine.PlayerPrefs.SetFloat("plainum", 1);
 				UnityEngine.PlayerPrefs.Save();
 				mess.SetActive(false);
 			}
@@ -141,9 +141,9 @@ public class buyjet : UnityEngine.MonoBehaviour
 					float num2 = UnityEngine.PlayerPrefs.GetFloat("coinsA") - this.plain2cost;
 					UnityEngine.PlayerPrefs.SetFloat("coinsA", num2);
 					UnityEngine.PlayerPrefs.Save();
-					UnityEngine.PlayerPrefs.SetFloat("plain2", (float)1);
+					UnityEngine.PlayerPrefs.SetFloat("plain2", 1);
 					UnityEngine.PlayerPrefs.Save();
-					UnityEngine.PlayerPrefs.SetFloat("plainum", (float)2);
+					UnityEngine.PlayerPrefs.SetFloat("plainum", 2);
 					UnityEngine.PlayerPrefs.Save();
 					mess.SetActive(false);
 				}
@@ -161,9 +161,9 @@ public class buyjet : UnityEngine.MonoBehaviour
 						float num3 = UnityEngine.PlayerPrefs.GetFloat("coinsA") - this.plain3cost;
 						UnityEngine.PlayerPrefs.SetFloat("coinsA", num3);
 						UnityEngine.PlayerPrefs.Save();
-						UnityEngine.PlayerPrefs.SetFloat("plain3", (float)1);
+						UnityEngine.PlayerPrefs.SetFloat("plain3", 1);
 						UnityEngine.PlayerPrefs.Save();
-						UnityEngine.PlayerPrefs.SetFloat("plainum", (float)3);
+						UnityEngine.PlayerPrefs.SetFloat("plainum", 3);
 						UnityEngine.PlayerPrefs.Save();
 						mess.SetActive(false);
 					}
@@ -174,14 +174,14 @@ public class buyjet : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		renderer.material.color = new UnityEngine.Color((float)1, (float)1, (float)1, 0.6f);
+		renderer.material.color = new UnityEngine.Color(1, 1, 1, 0.6f);
 		audio.clip = audi;
 		audio.Play();
 	}
 	
 	public virtual void OnMouseUp()
 	{
-		renderer.material.color = new UnityEngine.Color((float)1, (float)1, (float)1, (float)1);
+		renderer.material.color = new UnityEngine.Color(1, 1, 1, 1);
 	}
 }
 [System.Serializable]
@@ -217,7 +217,7 @@ public class coinsview : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		((UnityEngine.TextMesh)(object)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)score.coins);
+		((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, score.coins);
 	}
 }
 [System.Serializable]
@@ -233,7 +233,7 @@ public class distance : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		((UnityEngine.TextMesh)(object)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)UnityEngine.Mathf.Ceil(score.distance)), "Km");
+		((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, UnityEngine.Mathf.Ceil(score.distance)), "Km");
 	}
 }
 [System.Serializable]
@@ -245,7 +245,7 @@ public class getcoins : UnityEngine.MonoBehaviour
 	
 	public virtual void Start()
 	{
-		UnityEngine.Object.Destroy(gameObject, (float)5);
+		UnityEngine.Object.Destroy(gameObject, 5);
 		playerpivote = UnityEngine.GameObject.Find("coinhit");
 	}
 	
@@ -279,7 +279,7 @@ public class getcoins : UnityEngine.MonoBehaviour
 		}
 		if (col.gameObject.name == "wall")
 		{
-			UnityEngine.Object.Destroy(gameObject, (float)3);
+			UnityEngine.Object.Destroy(gameObject, 3);
 		}
 	}
 }
@@ -328,7 +328,7 @@ public class getmagnet : UnityEngine.MonoBehaviour
 		}
 		if (col.gameObject.name == "wall")
 		{
-			UnityEngine.Object.Destroy(gameObject, (float)3);
+			UnityEngine.Object.Destroy(gameObject, 3);
 		}
 	}
 }
@@ -353,7 +353,7 @@ public class getpower : UnityEngine.MonoBehaviour
 		}
 		if (col.gameObject.name == "wall")
 		{
-			UnityEngine.Object.Destroy(gameObject, (float)3);
+			UnityEngine.Object.Destroy(gameObject, 3);
 		}
 	}
 }
@@ -383,7 +383,7 @@ public class lastscore : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		((UnityEngine.TextMesh)(object)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)UnityEngine.PlayerPrefs.GetFloat("lastscore"));
+		((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetFloat("lastscore"));
 		if (highscore != null && gameonn.gamerun)
 		{
 			if (UnityEngine.PlayerPrefs.GetFloat("lastscore") < score.b)
@@ -396,7 +396,7 @@ public class lastscore : UnityEngine.MonoBehaviour
 			if (this.highscorepopup)
 			{
 				highscore.SetActive(true);
-				highscore.transform.localScale = new UnityEngine.Vector3(4f - tim, 4f - tim, (float)1);
+				highscore.transform.localScale = new UnityEngine.Vector3(4f - tim, 4f - tim, 1);
 				tim += 1f * UnityEngine.Time.deltaTime;
 				if (tim > 2f)
 				{
@@ -416,7 +416,7 @@ public class lastscoreview : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		((UnityEngine.TextMesh)(object)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)UnityEngine.PlayerPrefs.GetFloat("lastscore"));
+		((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetFloat("lastscore"));
 	}
 }
 [System.Serializable]
@@ -435,7 +435,7 @@ public class resetscore : UnityEngine.MonoBehaviour
 	{
 		tim = 0f;
 		resett = false;
-		UnityEngine.Object.Destroy(gameObject, (float)10);
+		UnityEngine.Object.Destroy(gameObject, 10);
 	}
 	
 	public virtual void OnMouseDown()
@@ -447,21 +447,21 @@ public class resetscore : UnityEngine.MonoBehaviour
 	{
 		if (resett)
 		{
-			UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("resett ", (object)tim));
+			UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("resett ", tim));
 			tim += 1f * UnityEngine.Time.deltaTime;
 			if (tim > 2f)
 			{
-				UnityEngine.PlayerPrefs.SetFloat("score", (float)0);
+				UnityEngine.PlayerPrefs.SetFloat("score", 0);
 				UnityEngine.PlayerPrefs.Save();
-				UnityEngine.PlayerPrefs.SetFloat("lastscore", (float)0);
+				UnityEngine.PlayerPrefs.SetFloat("lastscore", 0);
 				UnityEngine.PlayerPrefs.Save();
 				UnityEngine.PlayerPrefs.SetFloat("coinsA", this.cooins);
 				UnityEngine.PlayerPrefs.Save();
-				UnityEngine.PlayerPrefs.SetFloat("plain1", (float)0);
+				UnityEngine.PlayerPrefs.SetFloat("plain1", 0);
 				UnityEngine.PlayerPrefs.Save();
-				UnityEngine.PlayerPrefs.SetFloat("plain2", (float)0);
+				UnityEngine.PlayerPrefs.SetFloat("plain2", 0);
 				UnityEngine.PlayerPrefs.Save();
-				UnityEngine.PlayerPrefs.SetFloat("plain3", (float)0);
+				UnityEngine.PlayerPrefs.SetFloat("plain3", 0);
 				UnityEngine.PlayerPrefs.Save();
 				UnityEngine.Object.Destroy(gameObject);
 			}
@@ -483,7 +483,7 @@ public class savedtotalcoins : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		((UnityEngine.TextMesh)(object)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)UnityEngine.PlayerPrefs.GetFloat("coinsA"));
+		((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetFloat("coinsA"));
 	}
 }
 [System.Serializable]
@@ -534,6 +534,6 @@ public class scoreee : UnityEngine.MonoBehaviour
 				score.b += 200f * UnityEngine.Time.deltaTime;
 			}
 		}
-		((UnityEngine.TextMesh)(object)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)UnityEngine.Mathf.Ceil(score.b));
+		((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, UnityEngine.Mathf.Ceil(score.b));
 	}
 }

@@ -54,23 +54,23 @@ public class continueplaying : UnityEngine.MonoBehaviour
 	
 	public virtual void Start()
 	{
-		renderer.material.color = new UnityEngine.Color((float)1, (float)1, (float)1, (float)1);
+		renderer.material.color = new UnityEngine.Color(1, 1, 1, 1);
 		continueplaying.needcoins = 1000f * continueplaying.attempts;
 	}
 	
 	public virtual void Update()
 	{
-		((UnityEngine.TextMesh)(object)this.paycointext.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Pay ", (object)continueplaying.needcoins), " coins");
+		((UnityEngine.TextMesh)this.paycointext.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Pay ", continueplaying.needcoins), " coins");
 	}
 	
 	public virtual void OnMouseDown()
 	{
-		renderer.material.color = new UnityEngine.Color((float)1, (float)1, (float)1, 0.5f);
+		renderer.material.color = new UnityEngine.Color(1, 1, 1, 0.5f);
 	}
 	
 	public virtual void OnMouseUp()
 	{
-		renderer.material.color = new UnityEngine.Color((float)1, (float)1, (float)1, (float)1);
+		renderer.material.color = new UnityEngine.Color(1, 1, 1, 1);
 		if (UnityEngine.PlayerPrefs.GetFloat("coinsA") >= continueplaying.needcoins)
 		{
 			continueplaying.attempts += 1f;

@@ -14,11 +14,11 @@ public class playercontrolA : UnityEngine.MonoBehaviour
 	{
 		if (rollonpress.joycontrol == this.num)
 		{
-			renderer.material.color = new UnityEngine.Color((float)1, (float)1, 0f, 0.5f);
+			renderer.material.color = new UnityEngine.Color(1, 1, 0f, 0.5f);
 		}
 		else
 		{
-			renderer.material.color = new UnityEngine.Color((float)1, (float)1, (float)1, (float)1);
+			renderer.material.color = new UnityEngine.Color(1, 1, 1, 1);
 		}
 	}
 	
@@ -59,7 +59,7 @@ public class playvr : UnityEngine.MonoBehaviour
 		audio.clip = this.sound;
 		audio.Play();
 		rollonpress.joycontrol = this.num;
-		renderer.material.color = new UnityEngine.Color((float)1, (float)1, (float)1, 0.5f);
+		renderer.material.color = new UnityEngine.Color(1, 1, 1, 0.5f);
 		playvr.vr = true;
 	}
 	
