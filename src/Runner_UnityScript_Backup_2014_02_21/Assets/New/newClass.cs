@@ -118,8 +118,7 @@ public class buyjet : UnityEngine.MonoBehaviour
 		{
 			if (UnityEngine.PlayerPrefs.GetFloat("coinsA") >= this.plain1cost)
 			{
-				float num = UnityEngine.PlayerPrefs.GetFloat("coinsA") - this.plain1cost;
-				UnityEngine.PlayerPrefs.SetFloat("coinsA", num);
+				UnityEngine.PlayerPrefs.SetFloat("coinsA", UnityEngine.PlayerPrefs.GetFloat("coinsA") - this.plain1cost);
 				UnityEngine.PlayerPrefs.Save();
 				UnityEngine.PlayerPrefs.SetFloat("plain1", 1);
 				UnityEngine.PlayerPrefs.Save();
@@ -138,8 +137,7 @@ public class buyjet : UnityEngine.MonoBehaviour
 			{
 				if (UnityEngine.PlayerPrefs.GetFloat("coinsA") >= this.plain2cost)
 				{
-					float num2 = UnityEngine.PlayerPrefs.GetFloat("coinsA") - this.plain2cost;
-					UnityEngine.PlayerPrefs.SetFloat("coinsA", num2);
+					UnityEngine.PlayerPrefs.SetFloat("coinsA", UnityEngine.PlayerPrefs.GetFloat("coinsA") - this.plain2cost);
 					UnityEngine.PlayerPrefs.Save();
 					UnityEngine.PlayerPrefs.SetFloat("plain2", 1);
 					UnityEngine.PlayerPrefs.Save();
@@ -158,8 +156,7 @@ public class buyjet : UnityEngine.MonoBehaviour
 				{
 					if (UnityEngine.PlayerPrefs.GetFloat("coinsA") >= this.plain3cost)
 					{
-						float num3 = UnityEngine.PlayerPrefs.GetFloat("coinsA") - this.plain3cost;
-						UnityEngine.PlayerPrefs.SetFloat("coinsA", num3);
+						UnityEngine.PlayerPrefs.SetFloat("coinsA", UnityEngine.PlayerPrefs.GetFloat("coinsA") - this.plain3cost);
 						UnityEngine.PlayerPrefs.Save();
 						UnityEngine.PlayerPrefs.SetFloat("plain3", 1);
 						UnityEngine.PlayerPrefs.Save();
@@ -296,8 +293,7 @@ public class getcoinsfromvideo : UnityEngine.MonoBehaviour
 	
 	public virtual void OnMouseDown()
 	{
-		float num = UnityEngine.PlayerPrefs.GetFloat("coinsA") + 10f;
-		UnityEngine.PlayerPrefs.SetFloat("coinsA", num);
+		UnityEngine.PlayerPrefs.SetFloat("coinsA", UnityEngine.PlayerPrefs.GetFloat("coinsA") + 10f);
 		UnityEngine.PlayerPrefs.Save();
 		collider.enabled = false;
 	}

@@ -13,9 +13,8 @@ public class back : UnityEngine.MonoBehaviour
 	
 	public virtual void OnMouseDown()
 	{
-		float a = 0.5f;
 		UnityEngine.Color color = renderer.material.color;
-		color.a = a;
+		color.a = 0.5f;
 		renderer.material.color = color;
 		UnityEngine.Time.timeScale = 1f;
 		if (playvr.vr)
@@ -30,9 +29,8 @@ public class back : UnityEngine.MonoBehaviour
 	
 	public virtual void OnMouseUp()
 	{
-		float a = 1f;
 		UnityEngine.Color color = renderer.material.color;
-		color.a = a;
+		color.a = 1f;
 		renderer.material.color = color;
 	}
 }

@@ -30,18 +30,16 @@ public class newlevel : UnityEngine.MonoBehaviour
 	
 	public virtual void OnMouseDown()
 	{
-		float a = 0.5f;
 		UnityEngine.Color color = renderer.material.color;
-		color.a = a;
+		color.a = 0.5f;
 		renderer.material.color = color;
 		UnityEngine.Application.LoadLevel(this.lev);
 	}
 	
 	public virtual void OnMouseUp()
 	{
-		float a = 1f;
 		UnityEngine.Color color = renderer.material.color;
-		color.a = a;
+		color.a = 1f;
 		renderer.material.color = color;
 	}
 }

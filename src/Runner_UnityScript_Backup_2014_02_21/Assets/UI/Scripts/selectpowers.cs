@@ -3,7 +3,6 @@ public class nextlevel : UnityEngine.MonoBehaviour
 {
 	public virtual void OnMouseDown()
 	{
-		int num = UnityEngine.Application.loadedLevel + 1;
-		UnityEngine.Application.LoadLevel(num);
+		UnityEngine.Application.LoadLevel(UnityEngine.Application.loadedLevel + 1);
 	}
 }

@@ -7,8 +7,7 @@ public class reload : UnityEngine.MonoBehaviour
 	
 	public virtual void OnMouseDown()
 	{
-		int loadedLevel = UnityEngine.Application.loadedLevel;
-		UnityEngine.Application.LoadLevel(loadedLevel);
+		UnityEngine.Application.LoadLevel(UnityEngine.Application.loadedLevel);
 		pausescreen.j = false;
 		controlscreen.crtscreen = false;
 		UnityEngine.AudioListener.pause = false;
