@@ -494,10 +494,6 @@ public class score : UnityEngine.MonoBehaviour
 	[System.NonSerialized]
 	public static bool gamecontinue;
 	
-	static score()
-	{
-	}
-	
 	public virtual void Start()
 	{
 		if (!gamecontinue)

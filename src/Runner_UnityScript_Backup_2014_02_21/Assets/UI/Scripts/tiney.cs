@@ -45,10 +45,6 @@ public class playvr : UnityEngine.MonoBehaviour
 	[System.NonSerialized]
 	public static bool vr;
 	
-	static playvr()
-	{
-	}
-	
 	public virtual void Start()
 	{
 		playvr.vr = false;

@@ -6,10 +6,6 @@ public class camshake : UnityEngine.MonoBehaviour
 	[System.NonSerialized]
 	public static bool c;
 	
-	static camshake()
-	{
-	}
-	
 	public virtual void Start()
 	{
 		this.tim = 0f;
