@@ -64,7 +64,7 @@ public class JobTests
 	[Fact]
 	public void RunHudCountsScoreAndKmFromZeroUnlessContinuing()
 	{
-		score.b = 500;
+		score.points = 500;
 		score.distance = 50;
 		Add<gameonn>();
 		Add<score>();
@@ -79,7 +79,7 @@ public class JobTests
 		Assert.Equal("210", Text(points));
 		score.gamecontinue = true;
 		Host.SendToAll("Start");
-		Assert.Equal(209.375f, score.b);
+		Assert.Equal(209.375f, score.points);
 		Assert.Equal(20.3125f, score.distance);
 	}
 
@@ -319,12 +319,12 @@ public class JobTests
 		last.highscore = Thing("high score");
 		Add<gameonn>();
 		Host.SendToAll("Start");
-		score.b = 200;
+		score.points = 200;
 		Host.Frames(1f / 32);
 		Assert.Equal("250", Text(view));
 		Assert.Equal("250", Text(last.gameObject));
 		Assert.False(last.highscore.activeSelf);
-		score.b = 300;
+		score.points = 300;
 		Host.Frames(1);
 		Assert.True(last.highscore.activeSelf);
 		Host.Frames(1.1f);
@@ -464,7 +464,7 @@ public class JobTests
 	[Fact]
 	public void LevelLabelShowsTheWave()
 	{
-		wave.e = 3;
+		wave.level = 3;
 		GameObject label = Add<Levelno>().gameObject;
 		Host.SendToAll("Update");
 		Assert.Equal("LevelUp:3", Text(label));

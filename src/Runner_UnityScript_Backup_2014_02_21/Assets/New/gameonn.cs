@@ -46,5 +46,5 @@ public class controlscreen : UnityEngine.MonoBehaviour
 public class wave : UnityEngine.MonoBehaviour
 {
 	[System.NonSerialized]
-	public static float e;
+	public static float level;
 }

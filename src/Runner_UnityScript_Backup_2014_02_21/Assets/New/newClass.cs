@@ -7,7 +7,7 @@ public class Levelno : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition("LevelUp:", wave.e);
+		((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition("LevelUp:", wave.level);
 	}
 }
 [System.Serializable]
@@ -382,7 +382,7 @@ public class lastscore : UnityEngine.MonoBehaviour
 		((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetFloat("lastscore"));
 		if (highscore != null && gameonn.gamerun)
 		{
-			if (UnityEngine.PlayerPrefs.GetFloat("lastscore") < score.b)
+			if (UnityEngine.PlayerPrefs.GetFloat("lastscore") < score.points)
 			{
 				if (UnityEngine.PlayerPrefs.GetFloat("lastscore") > 1f)
 				{
@@ -486,7 +486,7 @@ public class savedtotalcoins : UnityEngine.MonoBehaviour
 public class score : UnityEngine.MonoBehaviour
 {
 	[System.NonSerialized]
-	public static float b;
+	public static float points;
 	[System.NonSerialized]
 	public static float coins;
 	[System.NonSerialized]
@@ -498,7 +498,7 @@ public class score : UnityEngine.MonoBehaviour
 	{
 		if (!gamecontinue)
 		{
-			b = 0f;
+			points = 0f;
 			distance = 0f;
 		}
 		coins = 0f;
@@ -519,13 +519,13 @@ public class scoreee : UnityEngine.MonoBehaviour
 	{
 		if (gameonn.d)
 		{
-			score.b += 100f * UnityEngine.Time.deltaTime;
+			score.points += 100f * UnityEngine.Time.deltaTime;
 			score.distance += 10f * UnityEngine.Time.deltaTime;
 			if (power.poweron == 1)
 			{
-				score.b += 200f * UnityEngine.Time.deltaTime;
+				score.points += 200f * UnityEngine.Time.deltaTime;
 			}
 		}
-		((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, UnityEngine.Mathf.Ceil(score.b));
+		((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, UnityEngine.Mathf.Ceil(score.points));
 	}
 }
