@@ -4,9 +4,9 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Each test builds a new scene on the stand-in and plays the engine as the example does, in frames of 1/32 s.
-public class JobTests
+public class GameTests
 {
-	public JobTests()
+	public GameTests()
 	{
 		GameObject.scene.Clear();
 		PlayerPrefs.DeleteAll();
