@@ -249,14 +249,14 @@ public class getcoins : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		float num = UnityEngine.Vector3.Distance(playerpivote.transform.position, transform.position);
-		if (renderer.enabled && power.poweron == 1 && !(num >= 200f))
+		if (renderer.enabled && power.poweron == 1 && num < 200f)
 		{
 			UnityEngine.Object.Instantiate(fire, transform.position, transform.rotation);
 			UnityEngine.Object.Destroy(gameObject);
 			score.coins++;
 			renderer.enabled = false;
 		}
-		if (renderer.enabled && power.poweron == 2 && !(num >= 500f))
+		if (renderer.enabled && power.poweron == 2 && num < 500f)
 		{
 			UnityEngine.Object.Instantiate(fire, transform.position, transform.rotation);
 			UnityEngine.Object.Destroy(gameObject);
